@@ -1,0 +1,34 @@
+using System.Web.UI;
+using System.Web.UI.Design;
+using System.Web.UI.WebControls;
+using System.Drawing;
+
+namespace zalnoRo.WebControls.Design
+{
+	/// <summary>
+	/// Preset "Percentage": ten segments and Tahoma 8pt text not at the bottom. RenderInsideTable
+	/// is left as it is.
+	/// </summary>
+	public class PercentageAutoFormat : DesignerAutoFormat
+	{
+		public PercentageAutoFormat()
+			: base("Percentage")
+		{
+		}
+
+		public override void Apply(Control control)
+		{
+			GaugeBar gBar = control as GaugeBar;
+			if (gBar != null)
+			{
+				// 42.6 shows as "43%". Zero shows as "%" because "#" drops a lone zero.
+				gBar.FormatString = "{0:#}%";
+				gBar.Segments = 10;
+				gBar.TextStyle.BackColor = Color.Transparent;
+				gBar.TextStyle.Font.Name = "Tahoma";
+				gBar.TextStyle.Font.Size = FontUnit.Point(8);
+				gBar.TextStyle.DisplayTextAtBottom = false;
+			}
+		}
+	}
+}
