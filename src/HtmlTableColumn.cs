@@ -13,6 +13,11 @@ namespace zalnoRo.WebControls
 	/// </summary>
 	public class HtmlTableColumn : HtmlContainerControl
 	{
+		public HtmlTableColumn()
+			: base("col")
+		{
+		}
+
 		// Attributes
 		/// <summary>
 		/// Gets or sets the horizontal alignment of content within the cell.

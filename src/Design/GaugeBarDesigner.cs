@@ -50,12 +50,13 @@ These values are only for Design Time. At run-time, the control will bind using 
 </div> ";
 
 
-				// Wraps the base markup in a bordered box naming the component's type and its site
-				// name.
+				// Wraps the base markup and the note in a bordered box naming the component's type
+				// and its site name.
 				string designTimeHtml = string.Format(@"<div style=""font-family:verdana;font-size:7pt;border:1px solid black;padding:2px;text-align:left"">
 	Instance of zalnoRo.WebControls.{0} named {1}<br />
 
 	{2}
+	{3}
 	</div>"
 					
 					, this.Component.GetType().Name

@@ -21,8 +21,8 @@ namespace zalnoRo.WebControls.Design
 			GaugeBar gBar = control as GaugeBar;
 			if (gBar != null)
 			{
-				// 42.6 shows as "43%". Zero shows as "%" because "#" drops a lone zero.
-				gBar.FormatString = "{0:#}%";
+				// 42.6 shows as "43%" and zero as "0%".
+				gBar.FormatString = "{0:0}%";
 				gBar.Segments = 10;
 				gBar.TextStyle.BackColor = Color.Transparent;
 				gBar.TextStyle.Font.Name = "Tahoma";
