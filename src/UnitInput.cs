@@ -69,9 +69,9 @@ namespace zalnoRo.WebControls
 
 				// If the Unit has a value, we'll store sufficient information
 				_value.Text = value.Value.ToString(CultureInfo.CurrentCulture);
-				// Only Pixel and Percentage have list items, so any other UnitType has no match
-				// here.
-				_type.SelectedValue = ((int)value.Type).ToString(CultureInfo.InvariantCulture);
+				// Only Pixel and Percentage have list items; any other UnitType has no match here
+				// and leaves the first, "px".
+				_type.SelectedIndex = _type.Items.IndexOf(_type.Items.FindByValue(((int)value.Type).ToString(CultureInfo.InvariantCulture)));
 			}
 		}
 

@@ -38,6 +38,10 @@ namespace zalnoRo.WebControls.Tests
 			Assert.Equal(UnitType.Percentage, input.Type);
 			Assert.Equal("12", input.Value);
 
+			input.Unit = new Unit(3, UnitType.Em);
+			Assert.Equal(UnitType.Pixel, input.Type);
+			Assert.Equal("3", input.Value);
+
 			input.Unit = Unit.Empty;
 			Assert.Equal(UnitType.Pixel, input.Type);
 			Assert.Equal(string.Empty, input.Value);

@@ -93,6 +93,10 @@ namespace zalnoRo.WebControls.Tests
 			Assert.Equal(Color.Red, settings.GlowColor);
 			Assert.Equal("Glow,50,10,Red", converter.ConvertToInvariantString(settings));
 
+			settings.GlowColor = Color.FromArgb(1, 2, 3);
+			settings = (FilterSettings)converter.ConvertFromInvariantString(converter.ConvertToInvariantString(settings));
+			Assert.Equal(Color.FromArgb(1, 2, 3).ToArgb(), settings.GlowColor.ToArgb());
+
 			Assert.Throws<ArgumentException>(() => converter.ConvertFromInvariantString("Glow,50,10"));
 		}
 

@@ -42,7 +42,7 @@ namespace zalnoRo.WebControls.Design
 				FilterSettings settings = (FilterSettings)value;
 				TypeConverter intConverter = TypeDescriptor.GetConverter(typeof(int));
 				TypeConverter colorConverter = TypeDescriptor.GetConverter(typeof(System.Drawing.Color));
-				string[] members = new string[(int)NumOfMembers] { settings.FilterType.ToString(), (string)intConverter.ConvertTo(settings.AlphaOpacity, typeof(string)), (string)intConverter.ConvertTo(settings.GlowStrength, typeof(string)), (string)colorConverter.ConvertTo(settings.GlowColor, typeof(string)) };
+				string[] members = new string[(int)NumOfMembers] { settings.FilterType.ToString(), (string)intConverter.ConvertTo(settings.AlphaOpacity, typeof(string)), (string)intConverter.ConvertTo(settings.GlowStrength, typeof(string)), (string)colorConverter.ConvertTo(context, culture, settings.GlowColor, typeof(string)) };
 				// With "," as the separator, the result is the filter type's name followed by
 				// ",50,10,Red". It reads back only under a culture with the same separator.
 				return String.Join(culture.TextInfo.ListSeparator, members);
@@ -64,8 +64,9 @@ namespace zalnoRo.WebControls.Design
 					return new FilterSettings();
 
 
-				// Exactly four parts are required and any other count throws.
-				string[] members = strValue.Split(culture.TextInfo.ListSeparator[0]);
+				// Four parts are required and fewer throw. An unnamed color's own parts stay in the
+				// fourth.
+				string[] members = strValue.Split(new char[] { culture.TextInfo.ListSeparator[0] }, NumOfMembers);
 				if (members.Length != NumOfMembers)
 					throw new ArgumentException("Invalid FilterSettings string.", "value");
 
