@@ -42,7 +42,7 @@ namespace zalnoRo.WebControls.Design
 				FilterSettings settings = (FilterSettings)value;
 				TypeConverter intConverter = TypeDescriptor.GetConverter(typeof(int));
 				TypeConverter colorConverter = TypeDescriptor.GetConverter(typeof(System.Drawing.Color));
-				string[] members = new string[(int)NumOfMembers] { settings.FilterType.ToString(), (string)intConverter.ConvertTo(settings.AlphaOpacity, typeof(string)), (string)intConverter.ConvertTo(settings.GlowStrength, typeof(string)), (string)colorConverter.ConvertTo(context, culture, settings.GlowColor, typeof(string)) };
+				string[] members = new string[NumOfMembers] { settings.FilterType.ToString(), (string)intConverter.ConvertTo(settings.AlphaOpacity, typeof(string)), (string)intConverter.ConvertTo(settings.GlowStrength, typeof(string)), (string)colorConverter.ConvertTo(context, culture, settings.GlowColor, typeof(string)) };
 				// With "," as the separator, the result is the filter type's name followed by
 				// ",50,10,Red". It reads back only under a culture with the same separator.
 				return String.Join(culture.TextInfo.ListSeparator, members);
