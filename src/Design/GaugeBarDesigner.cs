@@ -35,8 +35,7 @@ namespace zalnoRo.WebControls.Design
 			if (_controlInstance.Value < 0)
 			{
 				_originalValue = _controlInstance.Value;
-				var value = GetRandomNumber();
-				_controlInstance.Value = value;
+				_controlInstance.Value = GetRandomNumber();
 
 				_addNote = true;
 			}
@@ -105,11 +104,9 @@ These values are only for Design Time. At run-time, the control will bind using 
 		/// <returns>System.Int32</returns>
 		private int GetRandomNumber()
 		{
-
-			System.Random randomValue = new System.Random();
 			// The upper bound is exclusive and Maximum is truncated: Maximum 100.7 gives 0 to 99.
 			// A Maximum of 0 gives 0, and a Maximum below 0 throws.
-			return randomValue.Next(0, (int)_controlInstance.Maximum);
+			return new System.Random().Next(0, (int)_controlInstance.Maximum);
 		}
 
 		#endregion
