@@ -33,7 +33,7 @@ namespace zalnoRo.WebControls.WebParts
 		{
 			EventHandler handler = Events[applyEventKey] as EventHandler;
 
-			if ((handler != null)) handler(this, e);
+			if (handler != null) handler(this, e);
 		}
 
 		private static readonly object okEventKey = new object();
@@ -53,7 +53,7 @@ namespace zalnoRo.WebControls.WebParts
 		{
 			EventHandler handler = Events[okEventKey] as EventHandler;
 
-			if ((handler != null)) handler(this, e);
+			if (handler != null) handler(this, e);
 		}
 
 		private static readonly object cancelEventKey = new object();
@@ -73,7 +73,7 @@ namespace zalnoRo.WebControls.WebParts
 		{
 			EventHandler handler = Events[cancelEventKey] as EventHandler;
 
-			if ((handler != null)) handler(this, e);
+			if (handler != null) handler(this, e);
 		}
 		#endregion
 
